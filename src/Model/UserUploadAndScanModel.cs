@@ -5,26 +5,6 @@ using Newtonsoft.Json;
 namespace Lanbenia.Project.Model
 {
   /// <summary>
-  /// Root user model.
-  /// </summary>
-  public class UserModel
-  {
-    /// <summary>
-    /// Gets or sets Default project version ready for results.json
-    /// </summary>
-    [DataMember]
-    [JsonProperty(PropertyName = "projectVersion", DefaultValueHandling = DefaultValueHandling.Ignore, Order = 0)]
-    public string ProjectVersion { get; set; } = "1.0.0";
-
-    /// <summary>
-    /// Gets or sets global uploadAndScan override preferences.
-    /// </summary>
-    [DataMember]
-    [JsonProperty(PropertyName = "uploadAndScan", DefaultValueHandling = DefaultValueHandling.Ignore, Order = 1)]
-    public UserUploadAndScanModel UserUploadAndScan { get; set; }
-  }
-
-  /// <summary>
   /// UploadAndScan global user preferences override model.
   /// </summary>
   public class UserUploadAndScanModel
