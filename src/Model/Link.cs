@@ -26,7 +26,7 @@ namespace Lanbenia.Project.Model
         /// Doubled braces print as literal braces, and a null self prints as nothing, so this
         /// returns Links{self=}.
         /// </summary>
-        public string toString()
+        public override string ToString()
         {
             return String.Format("Links{{self={0}}}", this.self);
         }

@@ -53,7 +53,7 @@ namespace Lanbenia.Project.Model
         /// Quotes the id and the name. For orgId "o1", orgName "Main" and no links, it returns
         /// Organization{orgId='o1', orgName='Main', links=}.
         /// </summary>
-        public string toString()
+        public override string ToString()
         {
             return String.Format("Organization{{orgId='{0}', orgName='{1}', links={2}}}", this.orgId, this.orgName, this.links);
         }

@@ -56,7 +56,7 @@ namespace Lanbenia.Project.Model
         /// The name label prints as permission_name. For id "p1", name "scan" and no links, the
         /// result is Permission{permissionId='p1', permission_name='scan', links=}.
         /// </summary>
-        public string toString()
+        public override string ToString()
         {
             return String.Format("Permission{{permissionId='{0}', permission_name='{1}', links={2}}}", this.permissionId, this.permissionName, this.links);
         }
