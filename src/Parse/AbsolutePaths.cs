@@ -130,15 +130,15 @@ namespace Lanbenia.Project.Parse
         }
 
         /// <summary>
-        /// Rooted paths count as absolute unless their root is just the separator; "C:\out"
-        /// qualifies, "\out" does not.
+        /// Rooted paths count as absolute unless their root is just a backslash; "C:\out" and,
+        /// on Unix, "/out" qualify, "\out" does not.
         /// </summary>
         private bool IsAbsolutePath(string filePath)
         {
             if (Path.IsPathRooted(filePath))
             {
                 string pathRoot = Path.GetPathRoot(filePath);
-                if (!pathRoot.Equals(Path.DirectorySeparatorChar.ToString(), StringComparison.Ordinal))
+                if (!pathRoot.Equals("\\", StringComparison.Ordinal))
                 {
                     return true;
                 }
