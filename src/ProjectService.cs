@@ -72,7 +72,7 @@ namespace Lanbenia.Project
 
         /// <summary>
         /// Load project from user preference file and parse it.
-        /// Does NOT update fileFolderPath placeholders.
+        /// Does NOT update scan name placeholders.
         /// </summary>
         /// <param name="projectPath"> Full path to folder that contains lanbenia-project.json file</param>
         /// <returns>LanbeniaOptions</returns>
@@ -110,7 +110,7 @@ namespace Lanbenia.Project
 
         /// <summary>
         /// Parse project from json to LanbeniaOptions
-        /// Does NOT update fileFolderPath placeholders.
+        /// Does NOT update scan name placeholders.
         /// </summary>
         /// <param name="options">Default LanbeniaOptions</param>
         /// <param name="projectJson">project json</param>

@@ -110,7 +110,7 @@ namespace Lanbenia.Project.Model
         private int loginFailureCount;
         [JsonProperty(DefaultValueHandling = DefaultValueHandling.Ignore, PropertyName = "allow_edit", Order = 30)]
         private bool allowEdit;
-        [JsonProperty(DefaultValueHandling = DefaultValueHandling.Ignore, PropertyName = "api_credentials", Order = 11)]
+        [JsonProperty(DefaultValueHandling = DefaultValueHandling.Ignore, PropertyName = "api_credentials", Order = 31)]
         private ApiCredentials apiCredentials;
         [JsonProperty(DefaultValueHandling = DefaultValueHandling.Ignore, PropertyName = "permissions", Order = 32)]
         private List<Permission> permissions;
@@ -632,7 +632,6 @@ namespace Lanbenia.Project.Model
                     ", learnTrackId=" + learnTrackId +
                     ", learnGroupId=" + learnGroupId +
                     ", links=" + links +
-                    '}' +
                     '}';
         }
     }

@@ -31,7 +31,7 @@ namespace Lanbenia.Project.Parse
             {
                 // return only global path from project file. 
                 // No User file to override
-                return GetAbsolutePaths(projectModel.UploadAndScan.FileFolderPath);
+                return GetAbsolutePaths(projectModel.UploadAndScan?.FileFolderPath);
             }
             // Any user-level folder path, global or for this app, makes the project's paths
             // irrelevant, so none are returned.
@@ -41,7 +41,7 @@ namespace Lanbenia.Project.Parse
                 return new List<string>();
             }
 
-            return GetAbsolutePaths(projectModel.UploadAndScan.FileFolderPath);
+            return GetAbsolutePaths(projectModel.UploadAndScan?.FileFolderPath);
         }
 
         private string LoadJsonFromUserPreferenceFile(string userJsonPath)
@@ -68,7 +68,7 @@ namespace Lanbenia.Project.Parse
         /// <returns></returns>
         private bool IsUserGlobalPreferenceOverride(UserUploadAndScanModel userModel)
         {
-            return HasFileFolderPath(userModel.FileFolderPath);
+            return HasFileFolderPath(userModel?.FileFolderPath);
         }
 
         private bool IsUserProjectPreferenceOverride(UserUploadAndScanModel userModel, UploadAndScanModel projectModel)
@@ -80,7 +80,7 @@ namespace Lanbenia.Project.Parse
 
             foreach (var userProject in userModel.Projects)
             {
-                if (AppNameNodeHasFileFolderPath(userProject, projectModel.AppName))
+                if (AppNameNodeHasFileFolderPath(userProject, projectModel?.AppName))
                 {
                     return true;
                 }
@@ -91,7 +91,7 @@ namespace Lanbenia.Project.Parse
 
         private bool ProjectExists(UserUploadAndScanModel userModel)
         {
-            return userModel.Projects != null && userModel.Projects.Count > 0;
+            return userModel?.Projects != null && userModel.Projects.Count > 0;
         }
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace Lanbenia.Project.Parse
         {
             List<string> paths = new List<string>();
 
-            foreach (var filePath in fileFolderPaths)
+            foreach (var filePath in fileFolderPaths ?? new string[0])
             {
                 if (IsAbsolutePath(filePath))
                 {
