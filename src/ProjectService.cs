@@ -45,8 +45,7 @@ namespace Lanbenia.Project
         {
             var projectJson = LoadJsonFromProjectFile(options);
             var userJson = LoadJsonFromUserPreferenceFile();
-            var lanbeniaOptions = Parse(options, projectJson, userJson);
-            return lanbeniaOptions;
+            return Parse(options, projectJson, userJson);
         }
 
         /// <summary>
@@ -66,8 +65,7 @@ namespace Lanbenia.Project
             var options = new LanbeniaOptionsModel();
             var projectJson = File.ReadAllText(projectPath);
             var userJson = LoadJsonFromUserPreferenceFile();
-            var lanbeniaOptions = Parse(options, projectJson, userJson);
-            return lanbeniaOptions;
+            return Parse(options, projectJson, userJson);
         }
 
         /// <summary>
@@ -85,8 +83,7 @@ namespace Lanbenia.Project
             var options = new LanbeniaOptionsModel();
             var projectJson = File.ReadAllText(projectPath);
             var userJson = LoadJsonFromUserPreferenceFile();
-            var lanbeniaOptions = ParseUnexpanded(options, projectJson, userJson);
-            return lanbeniaOptions;
+            return ParseUnexpanded(options, projectJson, userJson);
         }
 
         /// <summary>
@@ -104,8 +101,7 @@ namespace Lanbenia.Project
             // be substituted.
             validateProject.Validate(projectModel);
             projectModel = Placeholder.Replace(projectModel);
-            var lanbeniaOptions = LanbeniaOptionsModel.Map(projectModel);
-            return lanbeniaOptions;
+            return LanbeniaOptionsModel.Map(projectModel);
         }
 
         /// <summary>
@@ -121,8 +117,7 @@ namespace Lanbenia.Project
             var projectModel = ParseProjectSystem(options, projectJson, userJson);
             validateProject.Validate(projectModel);
             projectModel = Placeholder.ReplaceFileFolderPath(projectModel);
-            var lanbeniaOptions = LanbeniaOptionsModel.Map(projectModel);
-            return lanbeniaOptions;
+            return LanbeniaOptionsModel.Map(projectModel);
         }
 
         /// <summary>
@@ -131,8 +126,7 @@ namespace Lanbenia.Project
         /// </summary>
         public List<string> GetAbsolutePaths(string projectJsonPath, string userJsonPath = null)
         {
-            AbsolutePaths absolutePaths = new AbsolutePaths();
-            return absolutePaths.GetAbsolutePaths(projectJsonPath, userJsonPath);
+            return new AbsolutePaths().GetAbsolutePaths(projectJsonPath, userJsonPath);
         }
 
         /// <summary>
