@@ -21,8 +21,7 @@ namespace Lanbenia.Project
         public string GetProjectFilePath(string argumentAppId, string argumentAppName)
         {
             // A command-line appId or appName means the local project file is not read at all.
-            bool skip = BusinessRules.SkipProject(argumentAppId, argumentAppName);
-            if (skip)
+            if (BusinessRules.SkipProject(argumentAppId, argumentAppName))
             {
                 return string.Empty;
             }
