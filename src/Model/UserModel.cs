@@ -11,7 +11,7 @@ namespace Lanbenia.Project.Model
     {
         [DataMember]
         [JsonProperty(DefaultValueHandling = DefaultValueHandling.Ignore, PropertyName = "projectVersion", Order = 0)]
-        public string ProjectVersion { get; set; } = "1.0.0"; //default
+        public string ProjectVersion { get; set; } = Constants.GlobalDefaults.CurrentProjectVersion; //default
 
         [DataMember]
         [JsonProperty(DefaultValueHandling = DefaultValueHandling.Ignore, PropertyName = "uploadAndScan", Order = 1)]
